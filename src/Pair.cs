@@ -50,13 +50,19 @@ namespace ToMMovementTweaker
         /// </summary>
         public void masswrite(string jump, string run, string dash, string walk, string acceleration)
         {
+            float jumpvalue = Convert.ToSingle(jump);
+            float runvalue = Convert.ToSingle(run);
+            float dashvalue = Convert.ToSingle(dash);
+            float walkvalue = Convert.ToSingle(walk);
+            float accelerationvalue = Convert.ToSingle(acceleration);
+
             foreach (CharToEdit character in Enum.GetValues(typeof(CharToEdit)))
             {
-                editvalue(ValueToEdit.Jump, character, "", Convert.ToSingle(jump));
-                editvalue(ValueToEdit.RunSpeed, character, "", Convert.ToSingle(run));
-                editvalue(ValueToEdit.DashSpeed, character, "", Convert.ToSingle(dash));
-                editvalue(ValueToEdit.WalkSpeed, character, "", Convert.ToSingle(walk));
-                editvalue(ValueToEdit.Acceleration, character, "", Convert.ToSingle(acceleration));
+                editvalue(ValueToEdit.Jump, character, "", jumpvalue);
+                editvalue(ValueToEdit.RunSpeed, character, "", runvalue);
+                editvalue(ValueToEdit.DashSpeed, character, "", dashvalue);
+                editvalue(ValueToEdit.WalkSpeed, character, "", walkvalue);
+                editvalue(ValueToEdit.Acceleration, character, "", accelerationvalue);
             }
         }
 
