@@ -357,6 +357,16 @@ namespace ToMMovementTweaker
 
                 lastusedallvalues.Add("AccelerationVal_All", Convert.ToSingle(AccelerationVal_All.Text));
 
+                // Every filled character box is parsed here too, so a non-number in one of them
+                // also stops before anything is written.
+                foreach (TextBox i in Tab_Control.FindChildren<TextBox>())
+                {
+                    if (i.Text != "")
+                    {
+                        Convert.ToSingle(i.Text);
+                    }
+                }
+
                 // This is saved before the game file is patched, and relative to the working
                 // directory, which is the same place loadAllvalues reads from.
                 File.WriteAllText(@"last.json", JsonConvert.SerializeObject(lastusedallvalues));
