@@ -134,7 +134,7 @@ namespace ToMMovementTweaker
 
                 byte[] readin = new byte[4];
 
-                p.uexpstream.Position = Convert.ToInt64(decvalue);
+                p.uexpstream.Position = decvalue;
 
                 // Reads from the position just set. If fewer than four bytes remain, the rest of
                 // readin stays zero.
