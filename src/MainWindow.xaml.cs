@@ -601,12 +601,12 @@ namespace ToMMovementTweaker
             {
                 if(i.Name == "JumpHeightVal_All")
                 {
-                    i.Text = "1000";
+                    i.Text = Convert.ToString(defaultvalues["defaultjumpvalue"]);
                 }
 
                 if (i.Name == "DashSpeedVal_All")
                 {
-                    i.Text = "1000";
+                    i.Text = Convert.ToString(defaultvalues["defaultdashvalue"]);
                 }
             }
         }
